@@ -1,0 +1,42 @@
+using UnityEngine;
+
+namespace TouchControlsKit.SpriteRender {
+	[ExecuteInEditMode]
+	public class TouchManagerSpriteRenderer : TouchManagerBase {
+
+		private static int screenWidth, screenHeight;
+
+		/// <summary>
+		/// Set by TouchzoneResizeEvents when a zone sprite moves or resizes. It is cleared once the
+		/// layout is recomputed.
+		/// </summary>
+		private static bool outdated = false;
+		public static void Obsolete() {
+			outdated = true;
+		}
+		
+		void Awake() {
+			TouchManagerSetup();
+		}
+		
+		void Update() {
+			// The static sizes start at zero, so the first Update counts as a resize and lays the
+			// controls out.
+			if(screenWidth != Screen.width || screenHeight != Screen.height) {
+				screenWidth = Screen.width;
+				screenHeight = Screen.height;
+				outdated = true;
+			}
+			if(outdated) {
+				TouchManagerSetup();
+				for(int i = 0; i < controllersCount; i++) {
+					controllers[i].CalculationSizeAndPosition();
+				}
+				outdated = false;
+			}
+			if(Application.isPlaying) {
+				FinalUpdate(Input.touchCount);
+			}
+		}
+	}
+}
