@@ -500,7 +500,7 @@ public class GamePlay : MonoBehaviour
 					fcontroller.enabled = true;
 					fpinputcontroller.enabled = true;
 					fpexample.enabled = true;
-					gunhandle.enabled = false;
+					gunhandle.enabled = true;
 					isRedarShowing = false;
 					timer.enabled = true;
 				  }
