@@ -97,10 +97,22 @@ public static class Scenes {
 	}
 
 	/// <summary>
-	/// A level: the player at the origin facing +z, the wolves ahead of it on that line, the touch zones,
+	/// A level: the touch zones, the player at the origin facing +z, the wolves ahead of it on that line,
 	/// the ad object and the Destination trigger; then what the level's wolves do.
 	/// </summary>
 	static void Level(int n) {
+		// The touch manager runs first, as the kit's script execution order sets it, so a touch is read the frame it lands.
+		GameObject kit = Make("TouchManager", 0, 0, 0);
+		if (n == 3) kit.AddComponent<TouchManagerSpriteRenderer>();
+		else if (n == 4) kit.AddComponent<TouchManagerUgui>();
+		else kit.AddComponent<TouchManagerGuiTexture>();
+		Zone(kit, "Joystick", ControllerType.Joystick, new Rect(0, 0, 0.3f, 0.6f));
+		Zone(kit, "Touchpad", ControllerType.Touchpad, new Rect(0.3f, 0, 0.4f, 0.8f));
+		GameObject shoot = Zone(kit, "Shoot", ControllerType.Button, new Rect(0.75f, 0.1f, 0.25f, 0.5f));
+		if (n == 3) {
+			shoot.AddComponent<SpriteRenderer>();
+			shoot.AddComponent<TouchzoneResizeEvents>();
+		}
 		GameObject reveal = Make("WolfReveal", 0, 0, 0);
 		GameObject player = Make("Player", 0, 1, 0, null, "Player");
 		player.AddComponent<CharacterController>().radius = 0.75f;
@@ -120,17 +132,6 @@ public static class Scenes {
 		eye.AddComponent<TouchInput>();
 		Make("AdmobMIRETRAInterstitialObject", 0, 0, 0).AddComponent<AdmobMIRETRA_Interstitial>();
 
-		GameObject kit = Make("TouchManager", 0, 0, 0);
-		if (n == 3) kit.AddComponent<TouchManagerSpriteRenderer>();
-		else if (n == 4) kit.AddComponent<TouchManagerUgui>();
-		else kit.AddComponent<TouchManagerGuiTexture>();
-		Zone(kit, "Joystick", ControllerType.Joystick, new Rect(0, 0, 0.3f, 0.6f));
-		Zone(kit, "Touchpad", ControllerType.Touchpad, new Rect(0.3f, 0, 0.4f, 0.8f));
-		GameObject shoot = Zone(kit, "Shoot", ControllerType.Button, new Rect(0.75f, 0.1f, 0.25f, 0.5f));
-		if (n == 3) {
-			shoot.AddComponent<SpriteRenderer>();
-			shoot.AddComponent<TouchzoneResizeEvents>();
-		}
 		Transform destination = Trigger("Destination", 0, 60, 3).transform;
 		destination.gameObject.AddComponent<Destination_check>();
 
