@@ -16,9 +16,6 @@ namespace TouchControlsKit {
 		}
 
 		static TouchZone Find(string name) {
-			if(TouchManagerBase.current == null) {
-				return null;
-			}
 			foreach(TouchZone zone in TouchManagerBase.current.controllers) {
 				if(zone.data.myName == name) {
 					return zone;

@@ -8,7 +8,7 @@ namespace TouchControlsKit {
 	public abstract class TouchManagerBase : MonoBehaviour {
 
 		internal static TouchManagerBase current;
-		public TouchZone[] controllers = new TouchZone[0];
+		public TouchZone[] controllers;
 		public int controllersCount;
 
 		protected void TouchManagerSetup() {
