@@ -85,15 +85,21 @@ public static class Scenes {
 		Make("Main Camera", 0, 0, 0, null, "MainCamera").AddComponent<Camera>();
 		Make("AdmobVNTISObject", 0, 0, 0).AddComponent<AdmobVNTIS>();
 		Make("AdmobVNTISInterstitialObject", 0, 0, 0).AddComponent<AdmobVNTIS_Interstitial>();
-		Type[] buttons = { typeof(clickToShowBanner), typeof(clickToHideBanner), typeof(clickToShowMargin),
-			typeof(clickToShowMarginAndThenAlign), typeof(clickToShowRules), typeof(clicktoloadinterstitial) };
+		AdButton<clickToShowBanner>(0).AddComponent<GUIText>();
+		AdButton<clickToHideBanner>(1);
+		AdButton<clickToShowMargin>(2);
+		AdButton<clickToShowMarginAndThenAlign>(3);
+		AdButton<clickToShowRules>(4);
+		AdButton<clicktoloadinterstitial>(5);
+	}
+
+	/// <summary>A collider at the i-th place of the row, 10 units in front of the camera, with the button's script.</summary>
+	static GameObject AdButton<T>(int i) where T : Component, new() {
 		float halfWidth = 10 * Mathf.Tan(30 * Mathf.Deg2Rad) * Screen.width / Screen.height;
-		for (int i = 0; i < buttons.Length; i++) {
-			GameObject button = Make(buttons[i].Name, (0.15f + 0.14f * i - 0.5f) * 2 * halfWidth, 0, 10);
-			Body(button, 1, 0);
-			typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(buttons[i]).Invoke(button, null);
-		}
-		GameObject.Find("clickToShowBanner").AddComponent<GUIText>();
+		GameObject button = Make(typeof(T).Name, (0.15f + 0.14f * i - 0.5f) * 2 * halfWidth, 0, 10);
+		Body(button, 1, 0);
+		button.AddComponent<T>();
+		return button;
 	}
 
 	/// <summary>
