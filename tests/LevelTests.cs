@@ -47,6 +47,8 @@ public class LevelTests : Play {
 		Assert.Equal(1, PlayerPrefs.GetInt("level1"));
 		Run(Next);
 		Assert.Equal(3, Application.loadedLevel);
+		Start(11, Briefing, Shoot, Shoot, Shoot, Shoot, "wait 1.1");   // four wolves, revealed by two scripts on one object
+		Assert.True(Drew("huntcomp"));
 	}
 
 	[Fact]
