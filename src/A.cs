@@ -33,6 +33,7 @@ using UnityEngine;
 	if (PlayerPrefs.GetString("MusicOn")=="False") {
 			PlayerPrefs.SetString("MusicOn","False");
 				PlayerPrefs.Save();
+				AudioListener.volume = 0;
 				}else{
 			PlayerPrefs.SetString("MusicOn","True");
 				PlayerPrefs.Save();
@@ -132,7 +133,7 @@ using UnityEngine;
 				Application.OpenURL ("http://www.facebook.com/sharer.php?u='https://play.google.com/store/apps/details?id=com.example.sniperhunt");
 			}
 			
-			if(GUI.Button(new Rect(Screen.width * 0.75f, Screen.height *0.915f , Screen.width * 0.175f, Screen.height * 0.080f), string.Empty, guiSkin.customStyles[7])){
+			if(GUI.Button(new Rect(Screen.width * 0.75f, Screen.height *0.010f , Screen.width * 0.175f, Screen.height * 0.080f), string.Empty, guiSkin.customStyles[7])){
 			help=true;
 			
 			

@@ -38,6 +38,7 @@ public class AI_Deer : MonoBehaviour {
 			{
 				animal.animation[idle.name].wrapMode = WrapMode.Loop;
 				animation.Play (idle.name);
+				return;
 			}
 			
 			agent.SetDestination (destination.position);

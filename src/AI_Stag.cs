@@ -30,6 +30,7 @@ public class AI_Stag : MonoBehaviour {
 			{
 				animal.animation[idle.name].wrapMode = WrapMode.Loop;
 				animation.Play (idle.name);
+				return;
 			}
 			
 			agent.SetDestination (destination.position);

@@ -13,7 +13,7 @@ public class TouchInput : MonoBehaviour {
 		{
 			Ray ray = camera.ScreenPointToRay(touch.position);
 			
-			if (Physics.Raycast(ray,out hit,(int)TouchInputMask))
+			if (Physics.Raycast(ray,out hit,Mathf.Infinity,TouchInputMask))
 			{								
 
 				

@@ -64,7 +64,7 @@ public class scrollscreen : MonoBehaviour {
 			if (touch.phase == TouchPhase.Moved) {
 				// Only the first touch scrolls, by its horizontal pixel movement since the last
 				// frame.
-				scrollPosition.x +=touch.deltaPosition.x; // scroll work by drag touch
+				scrollPosition.x -=touch.deltaPosition.x; // scroll work by drag touch
 			}
 		}
 	}

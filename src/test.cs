@@ -16,9 +16,7 @@ public class test : MonoBehaviour {
 		if (level) {
 			progress = asyn.progress;
 			GUI.DrawTexture (new Rect (Screen.width * 0.65f, Screen.height * 0.485f, Screen.width * 0.3f, Screen.height * 0.07f), bar);
-			// The fill width is a fixed 815 pixels times progress, not scaled to the screen like
-			// the frame behind it.
-			GUI.DrawTexture (new Rect (Screen.width * 0.655f, Screen.height * 0.5f, 815 * Mathf.Clamp01 (progress), Screen.height * 0.06f), progressBar);
+			GUI.DrawTexture (new Rect (Screen.width * 0.655f, Screen.height * 0.5f, Screen.width * 0.29f * Mathf.Clamp01 (progress), Screen.height * 0.06f), progressBar);
 		}
 
 		// The button draws no text; its look comes entirely from custom style 6 of the skin.

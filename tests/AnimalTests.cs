@@ -48,6 +48,9 @@ public class AnimalTests : Play {
 		Assert.Equal("default_anim", Object("Stag").GetComponent<Animation>().playing);
 		Run(Shoot, "wait 1.5");
 		Assert.Equal("run", Object("Stag").GetComponent<Animation>().playing);
+		Object("StagRefuge").transform.position = Object("Stag").transform.position + new Vector3(-1, 0, 1);
+		Run("wait 0.5");
+		Assert.Equal("idle", Object("Stag").GetComponent<Animation>().playing);
 		Start(11, Briefing, "wait 0.5");
 		Assert.False(Lion_Alert.touched);
 		Run("wait 1.5");

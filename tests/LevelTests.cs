@@ -71,6 +71,12 @@ public class LevelTests : Play {
 		Run("wait 6.5");
 		Assert.True(Destination_check.touched);
 		Assert.True(Drew("huntfail"));
+		Start(8, Briefing, TurnRight, Shoot, "wait 1.1");
+		Transform clearing = new GameObject("Clearing").transform;
+		clearing.position = Object("Wolf1").transform.position + new Vector3(0, 0, 1);
+		Object("Wolf1").GetComponent<AI_Deer>().destination = clearing;
+		Run("wait 0.5");
+		Assert.Equal("idle", Object("Wolf1").GetComponent<Animation>().playing);
 	}
 
 	[Fact]

@@ -9,7 +9,7 @@ public class MenuTests : Play {
 		Assert.Equal(0, AudioListener.volume);
 		Assert.Equal("False", PlayerPrefs.GetString("MusicOn"));
 		Assert.Equal("False", PlayerPrefs.GetString("SoundOn"));
-		Run("click 0.5 0.95", "click 0.2 0.95", "click 0.9 0.95", "wait 0.1");
+		Run("click 0.5 0.95", "click 0.2 0.95", "click 0.8 0.05", "wait 0.1");
 		Assert.Contains("Open URL: https://play.google.com/store/apps/developer", Printed);
 		Assert.Contains("Open URL: http://www.facebook.com/sharer.php", Printed);
 		Assert.True(Drew("helpimage"));
@@ -19,6 +19,10 @@ public class MenuTests : Play {
 		Assert.Equal(1, AudioListener.volume);
 		Assert.Equal(1, Application.loadedLevel);
 		Assert.Contains("Activity indicator: InversedSmall", Printed);
+		Start(0);
+		PlayerPrefs.SetString("MusicOn", "False");   // saved by an earlier run of the app
+		Run("wait 0.1");
+		Assert.Equal(0, AudioListener.volume);
 	}
 
 	[Fact]
@@ -45,7 +49,7 @@ public class MenuTests : Play {
 
 	[Fact]
 	public void Level_list_scrolls_with_a_drag_and_loads_the_scene_after_the_number() {
-		Start(12, "touch 0.5 0.5 0.5 0", "wait 0.1");
+		Start(12, "touch 0.5 0.5 -0.5 0", "wait 0.1");
 		Assert.Equal(0.7f * Screen.width, GUI.drawn.Single(d => d.text == "Level 6").rect.x, 1);
 		Run("click 0.75 0.55");
 		Assert.Equal(7, Application.loadedLevel);
@@ -54,7 +58,7 @@ public class MenuTests : Play {
 	[Fact]
 	public void Loading_screen_fills_its_bar_then_loads_the_map() {
 		Start(13, "click 0.8 0.95", "wait 0.04");
-		Assert.Equal(815 * 0.25f, GUI.drawn.Single(d => d.text == "progressBar").rect.width, 1);
+		Assert.Equal(0.29f * Screen.width * 0.25f, GUI.drawn.Single(d => d.text == "progressBar").rect.width, 1);
 		Assert.Equal(13, Application.loadedLevel);
 		Run("wait 0.2");
 		Assert.Equal(1, Application.loadedLevel);

@@ -42,6 +42,11 @@ namespace UnityEngine {
 			return hit.collider != null;
 		}
 		public static bool Raycast(Ray ray, out RaycastHit hit) { return Raycast(ray, out hit, float.PositiveInfinity); }
+		/// <summary>Every object stands on the Default layer, layer 0.</summary>
+		public static bool Raycast(Ray ray, out RaycastHit hit, float maxDistance, int layerMask) {
+			hit = new RaycastHit();
+			return (layerMask & 1) != 0 && Raycast(ray, out hit, maxDistance);
+		}
 		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hit) { return Raycast(new Ray(origin, direction), out hit); }
 	}
 
