@@ -72,7 +72,7 @@ public Transform raypos;
 				
 				    // localSpeed is in units per second along the enemy's own forward axis.
 				    Vector3 forward = _me.TransformDirection(0, 0, localSpeed);
-				    rigidbody.MovePosition(new Vector3(rigidbody.position.x, rigidbody.position.y, rigidbody.position.z) + forward * Time.deltaTime);
+				    rigidbody.MovePosition(rigidbody.position + forward * Time.deltaTime);
 
 				    model.animation.Play(moveAnim.name); 
 				}
@@ -104,7 +104,7 @@ public Transform raypos;
 			      _me.eulerAngles =  new Vector3(0, _me.eulerAngles.y, 0);
 			
 			      Vector3 forward = _me.TransformDirection(0, 0, localSpeed);
-			      rigidbody.MovePosition(new Vector3(rigidbody.position.x, rigidbody.position.y, rigidbody.position.z) + forward * Time.deltaTime);
+			      rigidbody.MovePosition(rigidbody.position + forward * Time.deltaTime);
 			
 				  model.GetComponent<CapsuleCollider>().direction = 1; //y-Axis
  				  
