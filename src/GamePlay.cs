@@ -62,7 +62,7 @@ public class GamePlay : MonoBehaviour
     /// Keeps the interstitial to at most one showing per level load. The failure, success and pause
     /// panels all check and clear it, and a reload creates a fresh instance with it true again.
     /// </summary>
-    bool AddDisplay=true;
+    bool AdDisplay=true;
     // Use this for initialization
     void Start()
     {
@@ -289,10 +289,10 @@ public class GamePlay : MonoBehaviour
 				// disabled on every call while the panel stays up.
 				Time.timeScale = 0;
 				Pause_button = false;
-				  if (AddDisplay == true)
+				  if (AdDisplay == true)
                 {
                     interstitial.showInterstitial();
-                    AddDisplay = false;
+                    AdDisplay = false;
                 }
                     
 				AudioListener.volume = 0;
@@ -376,10 +376,10 @@ public class GamePlay : MonoBehaviour
                 }
                 Time.timeScale = 0;
 				timer.enabled = false;
-				if (AddDisplay == true)
+				if (AdDisplay == true)
                 {
 					interstitial.showInterstitial();
-					AddDisplay = false;
+					AdDisplay = false;
 				}
 				Pause_button = false;
 				AudioListener.volume = 0;
@@ -436,10 +436,10 @@ public class GamePlay : MonoBehaviour
 				// elsewhere is overridden until Resume.
 				Time.timeScale = 0;
 				GUI.DrawTexture(new Rect(Screen.width * 0f, Screen.height * 0.08f, Screen.width, Screen.height * 0.85F), pauseDialogue);
-				if (AddDisplay == true)
+				if (AdDisplay == true)
                 {
                     interstitial.showInterstitial();
-                    AddDisplay = false;
+                    AdDisplay = false;
                 }
 
 					GUI.DrawTexture(new Rect(Screen.width * 0, Screen.height * 0, Screen.width * 1f, Screen.height * 0.08f), upbar);
