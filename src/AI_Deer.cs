@@ -27,7 +27,7 @@ public class AI_Deer : MonoBehaviour {
 
 		if(FPSInputController.attack)
 		{
-			awake();
+			WakeUp();
 		}
 
 		if(bhago)
@@ -49,7 +49,7 @@ public class AI_Deer : MonoBehaviour {
 	
 	}
 
-	void awake()
+	void WakeUp()
 	{
 		// Once Delay has run, anim_palyed stays false and the alarm never plays again.
 		if(anim_palyed)

@@ -21,7 +21,7 @@ public class ActivationDistance : MonoBehaviour {
 
 	if(FPSInputController.attack)
 		{
-			awake();
+			WakeUp();
 		}
 
 			// bhago stays true, so the attack stays enabled from then on.
@@ -38,7 +38,7 @@ public class ActivationDistance : MonoBehaviour {
 /// Stops patrolling and plays the alarm once. Attacking begins two seconds later through Delay and
 /// bhago.
 /// </summary>
-void awake()
+void WakeUp()
 	{
 		
 		if(anim_palyed)
