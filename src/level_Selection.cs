@@ -12,7 +12,7 @@ public class level_Selection : MonoBehaviour {
 
 	int mission1,mission2,mission3,mission4,mission5,mission6,mission7,mission8;
 
-	void Strat () {
+	void Start () {
 
 
 
